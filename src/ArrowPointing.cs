@@ -13,7 +13,7 @@ public class ArrowPointing : MonoBehaviour {
         pt = pt + Time.deltaTime;
         if (pt < 1)
         {
-            transform.Translate(-transform.up * Time.deltaTime);
+            transform.Translate(Vector3.down * Time.deltaTime);
         }
     }
 

@@ -23,7 +23,7 @@ namespace UnityEngine {
 		}
 	}
 
-	public struct Color { public float r, g, b, a; }
+	public struct Color { public float a; }
 	public static class Time { public static float deltaTime, time; }
 	public static class Debug { public static void Log(object message) => Console.WriteLine(message); }
 	public static class Random { public static int Range(int min, int max) => System.Random.Shared.Next(min, max); }

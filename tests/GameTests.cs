@@ -3,7 +3,6 @@ using UnityEngine;
 using Xunit;
 using static Program;
 
-// One class: the scene and Time are static.
 public class GameTests {
 	public GameTests() {
 		Load(1);
@@ -22,8 +21,10 @@ public class GameTests {
 
 	[Fact]
 	public void ArrowSinksForOneSecondThenStays() {
+		var arrow = GameObject.Find("Arrow").transform;
+		arrow.rotation = new(1, 0, 0, 0); // flipped
 		Play(39);
-		Assert.Equal(-1, GameObject.Find("Arrow").transform.position.Y, 0.06);
+		Assert.Equal(0.9, arrow.position.Y, 0.06);
 	}
 
 	[Fact]
