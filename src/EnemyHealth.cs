@@ -16,6 +16,6 @@ public class EnemyHealth : MonoBehaviour
     public void showCurrentHealth(float ch, float mh)
     {
         ch = ch / mh;
-        (GetComponent<Image>()as Image).fillAmount = ch;
+        GetComponent<Image>().fillAmount = ch;
     }
 }
