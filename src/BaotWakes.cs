@@ -38,7 +38,7 @@ public class BaotWakes : MonoBehaviour
 
         if (timer >= waterRingSpawnFrequency)
         {
-            GameObject waterRing = Instantiate(waterRingEffect, spawnpos.transform.position, Quaternion.identity) as GameObject;
+            GameObject waterRing = Instantiate(waterRingEffect, spawnpos.transform.position, Quaternion.identity);
             Destroy(waterRing, 1f);
             timer = 0f;
         }
