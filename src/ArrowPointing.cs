@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class ArrowPointing : MonoBehaviour {
-    float  pt;
+    float  timer;
     bool flag = true;
 
 	void Start () {
@@ -10,8 +10,8 @@ public class ArrowPointing : MonoBehaviour {
 
     void Update()
     {
-        pt = pt + Time.deltaTime;
-        if (pt < 1)
+        timer = timer + Time.deltaTime;
+        if (timer < 1)
         {
             transform.Translate(Vector3.down * Time.deltaTime);
         }
