@@ -69,7 +69,6 @@ namespace UnityEngine {
 	public class Transform : Component {
 		public Vector3 position;
 		public Quaternion rotation = Quaternion.Identity;
-		public Vector3 up => rotation * Vector3.up;
 		public void Translate(Vector3 translation) => position += rotation * translation;
 		public void LookAt(Vector3 point, Vector3? worldUp = null) =>
 			rotation = Quaternion.CreateFromRotationMatrix(System.Numerics.Matrix4x4.CreateWorld(Vector3.Zero, position - point, worldUp ?? Vector3.up));
